@@ -6,7 +6,7 @@ public class SoundManager : MonoBehaviour {
 
   public AudioClip clipFireMap6;
 
-  void Awake() => current = this;
+  void Awake() { current = this; }
 
-  public void PlaySound(AudioClip clip) => GetComponent<AudioSource>().PlayOneShot(clip);
+  public void PlaySound(AudioClip clip) { GetComponent<AudioSource>().PlayOneShot(clip); }
 }
